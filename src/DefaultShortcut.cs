@@ -14,9 +14,7 @@ namespace Brimeto.Empower.Hub.SDK
             // the other arguments may be null.
             if (string.IsNullOrEmpty(displayName))
             {
-                // The text passed is the parameter name slot of ArgumentNullException, not its
-                // message.
-                throw new ArgumentNullException("DisplayName cannot be null.");
+                throw new ArgumentNullException("displayName", "DisplayName cannot be null.");
             }
 
             // Only the display name is validated, so path, parameters and icon can arrive null.
